@@ -152,6 +152,7 @@ namespace Pub {
             }
             else
             {
+                this.IfUpdateMainVer = true;
                 string[] tempArray = thisInfo[9].Split('.');
                 this.NewMainVer = int.TryParse(tempArray[0], out i) ? i : 0;
                 this.NewChildVer = int.TryParse(tempArray[1], out i) ? i : 0;
